@@ -19,6 +19,7 @@ namespace SMS_Forward
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 		private System.Windows.Forms.MainMenu mainMenu1;
+		private System.Windows.Forms.MenuItem menuAddRecipient;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.TextBox tbForwardTo;
 		private System.Windows.Forms.Button btnCancel;
@@ -249,6 +250,7 @@ namespace SMS_Forward
 		private void InitializeComponent()
 		{
 			this.mainMenu1 = new System.Windows.Forms.MainMenu();
+			this.menuAddRecipient = new System.Windows.Forms.MenuItem();
 			this.label1 = new System.Windows.Forms.Label();
 			this.tbForwardTo = new System.Windows.Forms.TextBox();
 			this.btnCancel = new System.Windows.Forms.Button();
@@ -263,6 +265,15 @@ namespace SMS_Forward
 			this.checkBoxAgree = new System.Windows.Forms.CheckBox();
 			this.panel1.SuspendLayout();
 			this.SuspendLayout();
+			// 
+			// mainMenu1
+			// 
+			this.mainMenu1.MenuItems.Add(this.menuAddRecipient);
+			// 
+			// menuAddRecipient
+			// 
+			this.menuAddRecipient.Text = "Add Recipient";
+			this.menuAddRecipient.Click += new System.EventHandler(this.menuAddRecipient_Click);
 			// 
 			// label1
 			// 

@@ -309,8 +309,8 @@ namespace khoj
             int orgHeight = 268;
 
             // Ratio of new screen / original
-            float wRatio = (float)r.Width / (float)orgWidth;
-            float hRatio = (float)r.Height / (float)orgHeight;
+            float wRatio = (float)r.Width / orgWidth;
+            float hRatio = (float)r.Height / orgHeight;
 
             // Get the position of the control
             int x = ctrl.Left;
@@ -342,8 +342,8 @@ namespace khoj
             int orgHeight = 268;
 
             // Ratio of new screen / original
-            float wRatio = (float)r.Width / (float)orgWidth;
-            float hRatio = (float)r.Height / (float)orgHeight;
+            float wRatio = (float)r.Width / orgWidth;
+            float hRatio = (float)r.Height / orgHeight;
 
             // Get original control dimensions
             h = ctrl.Height;
